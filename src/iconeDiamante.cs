@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class iconeDiamante : MonoBehaviour {
+	public string nomeDiamante;
+	// Use this for initialization
+	void Start () {
+		// PlayerPrefs returns 0 for a missing key, so an unknown diamond name shows as a black,
+		// locked silhouette.
+		if(PlayerPrefs.GetInt(nomeDiamante) == 0){
+			gameObject.GetComponent<SpriteRenderer>().color = new Color(0,0,0);
+		}else{
+			gameObject.GetComponent<SpriteRenderer>().color = new Color(1,1,1);
+		}
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

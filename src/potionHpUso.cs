@@ -1,0 +1,27 @@
+using UnityEngine;
+using System.Collections;
+
+public class potionHpUso : MonoBehaviour {
+	public int quantidadeCura;
+	// Use this for initialization
+	void Start () {
+		StartCoroutine ("cura");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	IEnumerator cura(){
+		yield return new WaitForSeconds(0.1f);
+		// Heals 1 hp per 0.1 s, not above 100; stops once fewer than two points remain, so
+		// quantidadeCura 10 heals 9.
+		quantidadeCura -= 1;
+		if(main.jogador.hp < 100){
+			main.jogador.hp += 1;
+		}
+		if(quantidadeCura > 1){
+			StartCoroutine ("cura");
+		}
+	}
+}

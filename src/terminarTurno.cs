@@ -1,0 +1,86 @@
+using UnityEngine;
+
+/// <summary>
+/// End-turn button that hands the turn to the enemies and makes every enemy attack.
+/// </summary>
+public class terminarTurno : MonoBehaviour {
+	public Vector3 pos;
+	private int verificaFusao;
+	public GameObject botaoUP;
+	public GameObject botaoDOWN;
+	public Vector3 posFusion;
+	bool flag;
+	public GameObject cardFocus;
+	private GameObject cloneFocus;
+
+	void Awake()
+	{
+		botaoDOWN.GetComponent<SpriteRenderer> ().enabled = false;
+		pos = gameObject.transform.position;
+	}
+
+	// Use this for initialization
+	void Start () {
+		flag = true;
+	}
+	
+	void FixedUpdate () {
+		if (mainB.seuTurno == false) {
+			// The button is moved far off screen while it is not the player's turn, so it cannot
+			// be clicked.
+			gameObject.transform.position = pos + new Vector3(1100f,100f,0f);
+		} else {
+			gameObject.transform.position = pos;
+				}
+	}
+	
+	void OnMouseDown()
+	{
+		// Only one focus card exists at a time; a new one appears only after the last was
+		// destroyed.
+		if(cloneFocus==null)
+		{
+			cloneFocus = (GameObject)Instantiate(cardFocus);
+		}
+
+		if(flag == true)
+		{
+			flag = false;
+			botaoDOWN.GetComponent<SpriteRenderer> ().enabled = true;
+			botaoUP.GetComponent<SpriteRenderer> ().enabled = false;
+			Debug.Log("comecou turno inimigo");
+			Debug.Log(mainB.mainBscript.inimigos.Length);
+			// Turn state is reset before comecoTurnoInimigo, because the enemy attacks read these
+			// flags and counters.
+			mainB.mainBscript.turnoNumero ++;
+		mainB.seuTurno = false;
+		mainB.jaUsouCartaNoTurno = false;
+		mainB.inimigosQueJaAtacaram = 0;
+
+		comecoTurnoInimigo ();
+					botaoDOWN.GetComponent<SpriteRenderer> ().enabled = false;
+			botaoUP.GetComponent<SpriteRenderer> ().enabled = true;
+		Instantiate(main.mainScript.enemyTurnAnim);
+			flag = true;
+		}
+		}
+
+	void OnMouseUp()
+	{
+	}
+
+	public void comecoTurnoInimigo()
+	{
+		// Destroyed enemies leave null entries in the array, which are skipped.
+		foreach(GameObject b in mainB.mainBscript.inimigos)
+		{
+			if(b!=null)
+			{
+				b.GetComponent<inimigo>().jaAtacou = false;
+				b.GetComponent<inimigo> ().SendMessage ("chamaReiniciaEspadas", b.GetComponent<inimigo> ().quantidadeAtaques);
+				b.GetComponent<inimigo> ().ataquesRealizados = 0;
+				b.GetComponent<inimigo>().inimigoAtaca();
+			}
+		}
+	}
+}

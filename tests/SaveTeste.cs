@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using UnityEngine;
+using Xunit;
+
+public class SaveTeste : Base
+{
+    // main chega pela scriptLoader, como em toda cena.
+    void CriaMain()
+    {
+        GameObject prefab = Motor.CriaPrefab("main");
+        prefab.AddComponent<main>().numeroSlots = 3;
+        Motor.RegistraCena(0, () => new GameObject("scriptLoader").AddComponent<scriptLoader>().mainScript = prefab);
+        Motor.CarregaCena(0);
+    }
+
+    [Fact]
+    public void SalvaECarregaOJogo()
+    {
+        CriaMain();
+        main.jogador.moedas = 70; main.jogador.nomeArma = "stoneStaff"; main.jogador.diamantesFases.Add(1);
+        main.baralho.quantidadeSlotsLiberados = 4;
+        main.cartas[7].quantidade = 2;
+        main.mainScript.save();
+        Assert.True(File.Exists(Path.Combine(pasta, "playerInfo.dat")) && File.Exists(Path.Combine(pasta, "player.dat")));
+
+        main.jogador.moedas = 5; main.jogador.nomeArma = "x"; main.baralho.quantidadeSlotsLiberados = 3; main.cartas[7].quantidade = 0;
+        main.mainScript.load();
+        Assert.Equal(70, main.jogador.moedas);
+        Assert.Equal("stoneStaff", main.jogador.nomeArma);
+        Assert.Equal(new List<int> { 1 }, main.jogador.diamantesFases);
+        Assert.Equal(4, main.baralho.quantidadeSlotsLiberados);
+        Assert.Equal(2, main.cartas[7].quantidade);
+        Assert.Same(main.cartas, main.baralho.cartasEscolhidas);
+    }
+
+    [Fact]
+    public void RecusaSaveComTipoDeFora()
+    {
+        CriaMain();
+        main.jogador.moedas = 9;
+        using (FileStream f = File.Create(Path.Combine(pasta, "player.dat")))
+            new BinaryFormatter().Serialize(f, new Dictionary<string, int> { { "moedas", 999 } });
+        Assert.Throws<SerializationException>(() => main.mainScript.load());
+        Assert.Equal(9, main.jogador.moedas);
+    }
+}

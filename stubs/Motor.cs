@@ -97,6 +97,11 @@ namespace UnityEngine
             FimDoPasso();
         }
 
+        public static void Fecha()
+        {
+            foreach (MonoBehaviour mb in Ativos()) ChamaEm(mb, "OnApplicationQuit");
+        }
+
         public static void Espera(double segundos)
         {
             long passos = (long)Math.Round(segundos / passo);

@@ -32,7 +32,7 @@ namespace UnityEngine
     public static class Social
     {
         // Sem plataforma ativa ninguem entra.
-        class SemPlataforma : ISocialPlatform, ILocalUser
+        public class SemPlataforma : ISocialPlatform, ILocalUser
         {
             public bool authenticated { get { return false; } }
             public void Authenticate(Action<bool> resposta) { resposta(false); }

@@ -1,14 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using GooglePlayGames;
+using IAPC.Android.Core;
 using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Cada teste comeca num motor novo, com a sua propria pasta de save.
+// Cada teste comeca num motor novo, com a sua propria pasta de save, e joga pela partida (host/).
 public abstract class Base : IDisposable
 {
     protected readonly string pasta = Path.Combine(Path.GetTempPath(), "teste-" + Guid.NewGuid().ToString("N"));
+    protected readonly List<string> saida = new List<string>();
 
     protected Base()
     {
@@ -16,7 +20,39 @@ public abstract class Base : IDisposable
         Motor.Reinicia(pasta);
         main.jogador = new PlayerData();
         mainB.carta1 = mainB.carta2 = mainB.carta3 = mainB.carta4 = mainB.carta5 = mainB.cartaProx = null;
+        PlayGamesPlatform.Instance = new PlayGamesPlatform();
+        Social.Active = new Social.SemPlataforma();
+        IAPCross.Instance = new IAPCross();
+        Debug.saida = saida.Add;
+        Comandos.saida = saida.Add;
     }
 
-    public void Dispose() { Directory.Delete(pasta, true); }
+    // Liga o jogo de novo na mesma pasta, como uma segunda execucao da partida.
+    protected void Inicia(int cena = 0)
+    {
+        Motor.Reinicia(pasta);
+        Cenas.Registra();
+        Motor.CarregaCena(cena);
+    }
+
+    protected void Faz(params string[] comandos)
+    {
+        foreach (string c in comandos) Comandos.Executa(c);
+    }
+
+    protected static GameObject Acha(string nome) { return Motor.Acha(nome); }
+
+    // Um jogo novo, da cena 0 ate a apresentacao.
+    protected void JogoNovo()
+    {
+        Inicia();
+        Faz("clica jogar", "espera 1", "clica novoJogo", "espera 1");
+    }
+
+    public void Dispose()
+    {
+        Debug.saida = Console.WriteLine;
+        Comandos.saida = Console.WriteLine;
+        Directory.Delete(pasta, true);
+    }
 }

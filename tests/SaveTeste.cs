@@ -7,19 +7,10 @@ using Xunit;
 
 public class SaveTeste : Base
 {
-    // main chega pela scriptLoader, como em toda cena.
-    void CriaMain()
-    {
-        GameObject prefab = Motor.CriaPrefab("main");
-        prefab.AddComponent<main>().numeroSlots = 3;
-        Motor.RegistraCena(0, () => new GameObject("scriptLoader").AddComponent<scriptLoader>().mainScript = prefab);
-        Motor.CarregaCena(0);
-    }
-
     [Fact]
     public void SalvaECarregaOJogo()
     {
-        CriaMain();
+        Inicia();
         main.jogador.moedas = 70; main.jogador.nomeArma = "stoneStaff"; main.jogador.diamantesFases.Add(1);
         main.baralho.quantidadeSlotsLiberados = 4;
         main.cartas[7].quantidade = 2;
@@ -39,7 +30,7 @@ public class SaveTeste : Base
     [Fact]
     public void RecusaSaveComTipoDeFora()
     {
-        CriaMain();
+        Inicia();
         main.jogador.moedas = 9;
         using (FileStream f = File.Create(Path.Combine(pasta, "player.dat")))
             new BinaryFormatter().Serialize(f, new Dictionary<string, int> { { "moedas", 999 } });

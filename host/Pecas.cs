@@ -1,0 +1,73 @@
+// Pecas com que as cenas sao montadas em codigo, no lugar do editor da Unity. A arte e um
+// marcador vazio: um sprite com nome, ou um prefab em branco com o nome do campo.
+using UnityEngine;
+
+public static class Pecas
+{
+    static Sprite[] digitos;
+
+    public static Sprite Sprite(string nome) { return new Sprite(nome); }
+
+    // Um objeto da cena (ou filho de outro), com um desenho se "desenho" nao for null.
+    public static GameObject Obj(string nome, GameObject pai = null, string desenho = null, bool visivel = true)
+    {
+        GameObject go = new GameObject(nome);
+        if (pai != null) go.transform.parent = pai.transform;
+        if (desenho != null)
+        {
+            SpriteRenderer r = go.AddComponent<SpriteRenderer>();
+            r.sprite = Sprite(desenho);
+            r.enabled = visivel;
+        }
+        return go;
+    }
+
+    public static GameObject Prefab(string nome, string desenho = null)
+    {
+        GameObject go = Motor.CriaPrefab(nome);
+        if (desenho != null) go.AddComponent<SpriteRenderer>().sprite = Sprite(desenho);
+        return go;
+    }
+
+    // Um prefab em branco: arte, som ou aviso que nenhum script le.
+    public static GameObject Branco(string nome) { return Motor.CriaPrefab(nome); }
+
+    public static GameObject Inativo(GameObject go) { go.SetActive(false); return go; }
+
+    // Um numero de ate cinco digitos, como os numeroAutomatico do jogo.
+    public static GameObject Numero(string nome, GameObject pai = null, int valor = 0)
+    {
+        if (digitos == null)
+        {
+            digitos = new Sprite[10];
+            for (int i = 0; i < 10; i++) digitos[i] = Sprite(i.ToString());
+        }
+        GameObject go = Obj(nome, pai);
+        numeroAutomatico n = go.AddComponent<numeroAutomatico>();
+        n.numero = valor;
+        n.vetor = digitos;
+        n.objetos = new GameObject[5];
+        for (int i = 0; i < 5; i++) n.objetos[i] = Obj("digito" + i, go, "0");
+        return go;
+    }
+
+    // Um botao de UI: o toque chama um metodo publico, como o onClick da Unity.
+    public static botaoUI Botao(GameObject go, GameObject alvo, string metodo)
+    {
+        botaoUI b = go.AddComponent<botaoUI>();
+        b.alvo = alvo;
+        b.metodo = metodo;
+        return b;
+    }
+}
+
+public class botaoUI : MonoBehaviour
+{
+    public GameObject alvo;
+    public string metodo;
+
+    void OnMouseDown()
+    {
+        alvo.SendMessage(metodo);
+    }
+}

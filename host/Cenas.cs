@@ -14,6 +14,9 @@ public static partial class Cenas
         Motor.RegistraCena(0, PrimeiraTela);
         Motor.RegistraCena(19, Menu);
         Motor.RegistraCena(18, Apresentacao);
+        Motor.RegistraCena(1, Mundo1);
+        Motor.RegistraCena(2, Mundo2);
+        Motor.RegistraCena(3, Baralho);
     }
 
     static void Carregador()
@@ -37,6 +40,7 @@ public static partial class Cenas
         m.transicaoPref = Passageiro("transicao", 1f);
         m.yourTurnAnim = Passageiro("yourTurnAnim", 1f);
         m.enemyTurnAnim = Passageiro("enemyTurnAnim", 1f);
+        CartasPreBatalha(m);
         MainBatalha(m);
         return p;
     }

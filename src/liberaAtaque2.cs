@@ -15,12 +15,12 @@ public class liberaAtaque2 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        // Each click raises the slot count by one, even when no "ataqueL2" card is in the list.
+        // Each click raises the slot count by one, even when no "fireballL2" card is in the list.
         main.baralho.quantidadeSlotsLiberados++;
 
         foreach (Carta carta in main.cartas)
         {
-            if(carta.nome=="ataqueL2")
+            if(carta.nome=="fireballL2")
             {
                 carta.quantidade++;
                 carta.restantes++;

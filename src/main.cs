@@ -520,11 +520,11 @@ public class main : MonoBehaviour
     {
         switch (carta.nome)
         {
-            case "ataqueL1":
+            case "fireballL1":
                 return ataque1;
 
 
-            case "ataqueL2":
+            case "fireballL2":
                 return ataque1;
 
 

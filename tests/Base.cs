@@ -49,6 +49,22 @@ public abstract class Base : IDisposable
         Faz("clica jogar", "espera 1", "clica novoJogo", "espera 1");
     }
 
+    // Um jogo novo ate o mapa do primeiro mundo.
+    protected void NoMapa()
+    {
+        JogoNovo();
+        Faz("clica continuar", "espera 1");
+    }
+
+    // Recarrega a cena atual, como ao voltar a ela.
+    protected void Recarrega()
+    {
+        Application.LoadLevel(Application.loadedLevel);
+        Faz("espera 0.04");
+    }
+
+    protected static bool Visivel(string nome) { return Acha(nome).GetComponent<SpriteRenderer>().enabled; }
+
     public void Dispose()
     {
         Debug.saida = Console.WriteLine;

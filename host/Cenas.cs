@@ -17,6 +17,8 @@ public static partial class Cenas
         Motor.RegistraCena(1, Mundo1);
         Motor.RegistraCena(2, Mundo2);
         Motor.RegistraCena(3, Baralho);
+        Motor.RegistraCena(4, () => Batalha(4));
+        Motor.RegistraCena(5, () => Batalha(5));
     }
 
     static void Carregador()

@@ -27,7 +27,7 @@ public static class Comandos
                 break;
             case "toca":
                 string[] nomes = resto.Split(' ', 2);
-                GameObject b = nomes.Length > 1 ? Motor.Acha(nomes[1]) : null;
+                GameObject b = nomes.Length > 1 ? Acha(nomes[1]) : null;
                 if (b == null) { saida("nao ha objeto " + (nomes.Length > 1 ? nomes[1] : "")); break; }
                 bool algum = false;
                 foreach (GameObject a in Motor.Vivos())
@@ -39,9 +39,17 @@ public static class Comandos
         }
     }
 
+    // Na batalha as cartas da mao tem o mesmo nome: "carta1" a "carta5" sao as de mainB.
+    static GameObject Acha(string nome)
+    {
+        FieldInfo mao = nome.Length == 6 && nome.StartsWith("carta") ? typeof(mainB).GetField(nome) : null;
+        if (mao != null && mainB.mainBscript != null) return (GameObject)mao.GetValue(null);
+        return Motor.Acha(nome);
+    }
+
     static void Com(string nome, Action<GameObject> acao)
     {
-        GameObject go = Motor.Acha(nome);
+        GameObject go = Acha(nome);
         if (go == null) saida("nao ha objeto " + nome);
         else acao(go);
     }

@@ -1,5 +1,6 @@
 // Pecas com que as cenas sao montadas em codigo, no lugar do editor da Unity. A arte e um
 // marcador vazio: um sprite com nome, ou um prefab em branco com o nome do campo.
+using System.Reflection;
 using UnityEngine;
 
 public static class Pecas
@@ -29,22 +30,44 @@ public static class Pecas
         return go;
     }
 
-    // Um prefab em branco: arte, som ou aviso que nenhum script le.
-    public static GameObject Branco(string nome) { return Motor.CriaPrefab(nome); }
+    // Um prefab em branco: arte, som ou aviso que nenhum script le, e que some sozinho.
+    public static GameObject Branco(string nome)
+    {
+        GameObject p = Motor.CriaPrefab(nome);
+        p.AddComponent<DestroyComTempo>().tempo = 1;
+        return p;
+    }
+
+    // Os campos de arte que ficaram vazios: cada GameObject vira um prefab em branco e cada
+    // Sprite um desenho, com o nome do campo.
+    public static T Completa<T>(T c) where T : Component
+    {
+        foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (f.GetValue(c) is Object o && o != null) continue;
+            if (f.FieldType == typeof(GameObject)) f.SetValue(c, Branco(f.Name));
+            if (f.FieldType == typeof(Sprite)) f.SetValue(c, Sprite(f.Name));
+        }
+        return c;
+    }
 
     public static GameObject Inativo(GameObject go) { go.SetActive(false); return go; }
 
     // Um numero de ate cinco digitos, como os numeroAutomatico do jogo.
     public static GameObject Numero(string nome, GameObject pai = null, int valor = 0)
     {
+        return Digitos(Obj(nome, pai), valor);
+    }
+
+    public static GameObject Digitos(GameObject go, int valor = 0)
+    {
+        numeroAutomatico n = go.AddComponent<numeroAutomatico>();
+        n.numero = valor;
         if (digitos == null)
         {
             digitos = new Sprite[10];
             for (int i = 0; i < 10; i++) digitos[i] = Sprite(i.ToString());
         }
-        GameObject go = Obj(nome, pai);
-        numeroAutomatico n = go.AddComponent<numeroAutomatico>();
-        n.numero = valor;
         n.vetor = digitos;
         n.objetos = new GameObject[5];
         for (int i = 0; i < 5; i++) n.objetos[i] = Obj("digito" + i, go, "0");

@@ -132,16 +132,15 @@ public class cartaUsavel : MonoBehaviour {
 	/// still running.
 	/// </summary>
 	void OnMouseDown () {
-		// An attack does not set jaUsouCartaNoTurno here. The once-per-turn rule depends on that
-		// flag being set somewhere else.
+		// An attack sets jaUsouCartaNoTurno, so only one attack is played per turn.
 		if ((mainB.jaUsouCartaNoTurno == false) && (atual.tipo=="ataque") && (mainB.seuTurno) && !usouEstaCarta) {
+			mainB.jaUsouCartaNoTurno = true;
 			usouEstaCarta = true;
 			StartCoroutine ("efeitoCarta");
 		}
 
-		// This check does not test whose turn it is, so the defence card's click runs even though
-		// naoPodeUsarCarta marks it locked on the player's turn.
-		if ((mainB.jaUsouCartaNoTurno == false) && (atual.tipo=="defesa") && !usouEstaCarta) {
+		// A defence card only runs on the enemy's turn, as naoPodeUsarCarta shows it.
+		if ((mainB.jaUsouCartaNoTurno == false) && (atual.tipo=="defesa") && !mainB.seuTurno && !usouEstaCarta) {
 			mainB.jaUsouCartaNoTurno = true;
 			usouEstaCarta = true;
 			StartCoroutine ("efeitoCarta");

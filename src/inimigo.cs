@@ -76,9 +76,8 @@ public class inimigo : MonoBehaviour {
             mainB.quantidadeInimigos--;
 
             Instantiate(mainB.mainBscript.flashPref);
-            // Spawns mana-1 pickups, so an enemy with mana 4 drops 3 and one with mana 1 or 0
-            // drops none.
-            while (mana > 1)
+            // Spawns one pickup per point of mana, so an enemy with mana 4 drops 4.
+            while (mana > 0)
             {
                 Instantiate(mainB.mainBscript.manaPref, gameObject.transform.position, Quaternion.identity);
                 mana--;

@@ -46,6 +46,9 @@ public class terminarTurno : MonoBehaviour {
 		if(flag == true)
 		{
 			flag = false;
+			// Two equal cards side by side are fused as the turn ends.
+			verificaFusao = mainB.mainBscript.verificaFusao ();
+			if (verificaFusao > 0) mainB.mainBscript.fusaoCartas (verificaFusao);
 			botaoDOWN.GetComponent<SpriteRenderer> ().enabled = true;
 			botaoUP.GetComponent<SpriteRenderer> ().enabled = false;
 			Debug.Log("comecou turno inimigo");

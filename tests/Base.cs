@@ -56,6 +56,29 @@ public abstract class Base : IDisposable
         Faz("clica continuar", "espera 1");
     }
 
+    // Do mapa a batalha da fase escolhida, com as cartas escolhidas no baralho (as que o jogador
+    // nao tem ganham uma copia antes).
+    protected void NaBatalha(string fase, params string[] cartas)
+    {
+        foreach (string nome in cartas)
+            foreach (Carta c in main.cartas)
+                if (c.nome == nome && c.quantidade == 0) c.quantidade = 1;
+        Faz("clica " + fase, "clica jogar", "espera 0.1");
+        foreach (string nome in cartas) Faz("clica " + nome);
+        Faz("espera 0.1", "clica comecar", "espera 1");
+    }
+
+    protected void NaBatalha() { NaBatalha("fase1", "fireballL1", "esquivaL1", "potionHp"); }
+
+    protected static inimigo Inimigo(string nome) { return Acha(nome).GetComponent<inimigo>(); }
+
+    protected static int Quantos(string nome)
+    {
+        int n = 0;
+        foreach (GameObject go in Motor.Vivos()) if (go.name == nome) n++;
+        return n;
+    }
+
     // Recarrega a cena atual, como ao voltar a ela.
     protected void Recarrega()
     {
@@ -70,5 +93,7 @@ public abstract class Base : IDisposable
         Debug.saida = Console.WriteLine;
         Comandos.saida = Console.WriteLine;
         Directory.Delete(pasta, true);
+        // Nenhum script pode ter falhado no caminho.
+        Assert.Empty(Motor.erros);
     }
 }

@@ -166,6 +166,5 @@ public class MapaTeste : Base
         Faz("clica carregar", "espera 0.1");
         Assert.Equal(12, main.jogador.moedas);
         Assert.Equal(12, Acha("moedas").GetComponent<numeroAutomatico>().numero);
-        Assert.Empty(Motor.erros);
     }
 }

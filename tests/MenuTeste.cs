@@ -14,7 +14,6 @@ public class MenuTeste : Base
         Assert.Single(Motor.Vivos(), o => o.GetComponent<main>() != null);
         Assert.Contains("autenticou GooglePlayGames", saida);
         Assert.Null(Acha("continuar"));
-        Assert.Empty(Motor.erros);
     }
 
     [Fact]

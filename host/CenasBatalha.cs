@@ -70,6 +70,11 @@ public static partial class Cenas
         m.rock2Pref = Tiro("rock2", 20);
         m.rock3Pref = Tiro("rock3", 25);
         m.defesa1Pref = Escudo("defesa1", "escudoAliado");
+        m.escudoItemPref = Escudo("escudoItem", "escudoAliadoItem");
+        m.potionHpPref = Prefab("potionHp", "pocaoVida");
+        m.potionHpPref.AddComponent<potionHpUso>().quantidadeCura = 20;
+        m.potionSpPref = Prefab("potionSp", "pocaoMana");
+        m.potionSpPref.AddComponent<potionSPUso>().manaPref = manaPref;
         Completa(m);
     }
 
@@ -164,7 +169,7 @@ public static partial class Cenas
         b.tempo = Digitos(Prefab("tempo"));
         b.tempo.AddComponent<tempoFase>().tempo = 300;
         GameObject raio = Obj("botaoRaio", null, "botaoRaio");
-        raio.AddComponent<botaoRaio>().escudoImagem = Obj("icone", raio, "raio");
+        raio.AddComponent<botaoRaio>().escudoImagem = Obj("iconeRaio", raio, "raio");
         raio.AddComponent<skill_CompraCarta>().mana = 25;
         b.botaoRaio = raio;
         b.manaPref = manaPref;

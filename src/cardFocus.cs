@@ -68,8 +68,8 @@ public class cardFocus : MonoBehaviour {
 						instanciaFocus ();
 						Destroy (this.gameObject);
 				}
-		// The defend focus can also be used outside the player's turn.
-		if (flag && main.jogador.focus == "defend") {
+		// The defend focus can also be used outside the player's turn, once.
+		else if (flag && main.jogador.focus == "defend") {
 			instanciaFocus();
 			Destroy (this.gameObject);
 		}

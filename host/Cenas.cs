@@ -19,6 +19,7 @@ public static partial class Cenas
         Motor.RegistraCena(3, Baralho);
         Motor.RegistraCena(4, () => Batalha(4));
         Motor.RegistraCena(5, () => Batalha(5));
+        Motor.RegistraCena(14, Resultados);
     }
 
     static void Carregador()

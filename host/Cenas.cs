@@ -20,6 +20,8 @@ public static partial class Cenas
         Motor.RegistraCena(4, () => Batalha(4));
         Motor.RegistraCena(5, () => Batalha(5));
         Motor.RegistraCena(14, Resultados);
+        Motor.RegistraCena(6, Loja);
+        Motor.RegistraCena(7, Tesouros);
     }
 
     static void Carregador()

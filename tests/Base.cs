@@ -72,6 +72,11 @@ public abstract class Base : IDisposable
 
     protected static inimigo Inimigo(string nome) { return Acha(nome).GetComponent<inimigo>(); }
 
+    protected static void MataOsInimigos()
+    {
+        foreach (GameObject i in GameObject.FindGameObjectsWithTag("inimigo")) i.GetComponent<inimigo>().hp = 0;
+    }
+
     protected static int Quantos(string nome)
     {
         int n = 0;

@@ -156,8 +156,7 @@ public class BatalhaTeste : Base
         NoMapa();
         NaBatalha();
         mainB.mainBscript.itemAdquirido = "bomba1";
-        Inimigo("goblin").hp = 0;
-        Inimigo("mosquito").hp = 0;
+        MataOsInimigos();
         Faz("espera 0.1");
         Assert.Equal(1, main.jogador.chaves);
         Assert.Equal(1, PlayerPrefs.GetInt("bomba1"));
@@ -175,14 +174,13 @@ public class BatalhaTeste : Base
         PlayerPrefs.SetInt("especial1", 0);
         NaBatalha("faseEspecial1", "fireballL1", "esquivaL1", "potionHp");
         Assert.Equal(5, Application.loadedLevel);
-        Inimigo("troll").hp = 0;
+        MataOsInimigos();
         Faz("espera 5.2");
         Assert.Equal(1, PlayerPrefs.GetInt("especial1"));
         Assert.Equal(1, main.jogador.fasesCompletas);
         Motor.CarregaCena(1);
         NaBatalha();
-        Inimigo("goblin").hp = 0;
-        Inimigo("mosquito").hp = 0;
+        MataOsInimigos();
         Faz("espera 5.2");
         Assert.Equal(14, Application.loadedLevel);
         Assert.Equal(1, main.jogador.fasesCompletas);

@@ -112,8 +112,7 @@ public class ExtrasTeste : Base
         Faz("clica diamante");
         Assert.Equal(5, main.jogador.mana);
         Assert.Equal(0, main.jogador.diamantes);
-        Inimigo("goblin").hp = 0;
-        Inimigo("mosquito").hp = 0;
+        MataOsInimigos();
         Faz("espera 0.1");
         Assert.Equal(1, main.jogador.diamantes);
         Assert.Equal(1, main.jogador.diamantesFases[1]);

@@ -113,8 +113,7 @@ public class ResultadosTeste : Base
     {
         NoMapa();
         NaBatalha();
-        Inimigo("goblin").hp = 0;
-        Inimigo("mosquito").hp = 0;
+        MataOsInimigos();
         Faz("espera 5.2");
         Assert.Equal(14, Application.loadedLevel);
         Assert.Equal(200, main.jogador.highScore);

@@ -29,28 +29,18 @@ public static partial class Cenas
         Obj("scriptLoader").AddComponent<scriptLoader>().mainScript = mainPref;
     }
 
-    // Um aviso ou animacao que some sozinho.
-    static GameObject Passageiro(string nome, float tempo)
-    {
-        GameObject p = Prefab(nome);
-        p.AddComponent<DestroyComTempo>().tempo = tempo;
-        return p;
-    }
-
     static GameObject CriaMain()
     {
         GameObject p = Prefab("main");
         main m = p.AddComponent<main>();
         m.numeroSlots = 3;
-        m.transicaoPref = Passageiro("transicao", 1f);
-        m.yourTurnAnim = Passageiro("yourTurnAnim", 1f);
-        m.enemyTurnAnim = Passageiro("enemyTurnAnim", 1f);
+        m.transicaoPref = Branco("transicao");
+        m.yourTurnAnim = Branco("yourTurnAnim");
+        m.enemyTurnAnim = Branco("enemyTurnAnim");
         CartasPreBatalha(m);
         MainBatalha(m);
         return p;
     }
-
-    static partial void MainBatalha(main m);
 
     static void PrimeiraTela()
     {
@@ -59,7 +49,9 @@ public static partial class Cenas
         Obj("ads").AddComponent<adsManager>();
         GameObject jogar = Obj("jogar", null, "botaoJogar");
         jogar.AddComponent<primeiraTela>();
-        Botao(jogar, jogar, "muda");
+        botaoUI botao = jogar.AddComponent<botaoUI>();
+        botao.alvo = jogar;
+        botao.metodo = "muda";
     }
 
     static void Menu()

@@ -50,7 +50,7 @@ public static partial class Cenas
         return p;
     }
 
-    static partial void MainBatalha(main m)
+    static void MainBatalha(main m)
     {
         manaPref = Prefab("mana", "orbeMana");
         manaPref.tag = "mana";
@@ -203,10 +203,6 @@ public static partial class Cenas
         Obj("cajado", heroi, "arma1");
         Completa(r);
     }
-
-    static partial void ExtrasBatalha(int cena);
-    static partial void MainBExtras(mainB b, int cena);
-    static partial void FocusExtras(cardFocus f);
 
     static GameObject CartaFocus()
     {

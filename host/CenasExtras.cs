@@ -5,7 +5,7 @@ using static Pecas;
 
 public static partial class Cenas
 {
-    static partial void ExtrasBatalha(int cena)
+    static void ExtrasBatalha(int cena)
     {
         GameObject escudo = Obj("escudo", null, "botaoEscudo");
         botaoEscudo e = escudo.AddComponent<botaoEscudo>();
@@ -46,7 +46,7 @@ public static partial class Cenas
         Completa(b);
     }
 
-    static partial void MainBExtras(mainB b, int cena)
+    static void MainBExtras(mainB b, int cena)
     {
         b.ratoPref = Pet("rato", false, 2);
         b.warriorFiendPref = Pet("armorFiend", false, 3);
@@ -90,7 +90,7 @@ public static partial class Cenas
         return p;
     }
 
-    static partial void FocusExtras(cardFocus f)
+    static void FocusExtras(cardFocus f)
     {
         f.thunderFocusPref = Tiro("focusThunder", 20);
         f.infernoFocusPref = Tiro("focusInferno", 30);

@@ -74,16 +74,9 @@ public static class Pecas
         return go;
     }
 
-    // Um botao de UI: o toque chama um metodo publico, como o onClick da Unity.
-    public static botaoUI Botao(GameObject go, GameObject alvo, string metodo)
-    {
-        botaoUI b = go.AddComponent<botaoUI>();
-        b.alvo = alvo;
-        b.metodo = metodo;
-        return b;
-    }
 }
 
+// Um botao de UI: o toque chama um metodo publico, como o onClick da Unity.
 public class botaoUI : MonoBehaviour
 {
     public GameObject alvo;

@@ -45,6 +45,7 @@ public class fase : MonoBehaviour {
         {
             main.mainScript.faseDesafio = false;
         }
+        main.mainScript.ehFaseEspecial = false;
         //salva a posicao X e a fase atual do mundo, para quando o jogador aperta o botao de voltar fasesele ir na posicao certa 
         main.jogador.mundoAtual = Application.loadedLevel;
         main.mainScript.posAtualX = gameObject.transform.position.x;

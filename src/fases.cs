@@ -94,6 +94,7 @@ public class fases : MonoBehaviour {
 
             main.mainScript.faseEspecialEscolhida = faseEspecialNome;
             main.mainScript.ehFaseEspecial =faseEspecial;
+            main.mainScript.faseDesafio = false;
 
             Debug.Log(Camera.main.orthographicSize);
      

@@ -34,11 +34,12 @@ public class selecoesAtuais : MonoBehaviour {
 
 	public void instanciaCarta()
 	{
-		// Names not listed here leave the slot empty, and since cartaObj stays null the switch
-		// runs again every physics step.
+		// fireballL2 shows the fireball's art as fireballL1 does. Names not listed here leave the
+		// slot empty, and since cartaObj stays null the switch runs again every physics step.
 		switch(main.cartasSelecionadas[numeroSlot].nome)
 		{
 				case("fireballL1"):
+				case("fireballL2"):
 				cartaObj = Instantiate(main.mainScript.fireball, pos, Quaternion.identity) as GameObject;
 				normalizaCarta();
 				break;

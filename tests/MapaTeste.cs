@@ -65,6 +65,23 @@ public class MapaTeste : Base
     }
 
     [Fact]
+    public void EscolhasDeUmMundoNaoVazamParaOOutro()
+    {
+        NoMapa();
+        main.jogador.fasesCompletas = 3;
+        Recarrega();
+        Faz("clica faseEspecial1", "clica mundo2", "espera 1");
+        NaBatalha("fase4", "fireballL1", "esquivaL1", "potionHp");
+        MataOsInimigos();
+        Faz("espera 5.2");
+        Assert.Equal(4, main.jogador.fasesCompletas);
+        Faz("espera 3", "clica voltar", "espera 1", "clica fase6", "clica voltar", "espera 1");
+        Assert.Equal(1, Application.loadedLevel);
+        NaBatalha();
+        Assert.Equal(300, Acha("tempo").GetComponent<tempoFase>().tempo);
+    }
+
+    [Fact]
     public void SetasMovemACameraAteOLimite()
     {
         NoMapa();
@@ -154,6 +171,8 @@ public class MapaTeste : Base
         Assert.False(Visivel("cadeado4"));
         Assert.True(Visivel("cadeado5"));
         Assert.Equal(1, Acha("fireballL2").transform.FindChild("restante").GetComponent<numeroAutomatico>().numero);
+        Faz("clica fireballL2", "espera 0.1");
+        Assert.NotNull(Acha("fireball"));
     }
 
     [Fact]

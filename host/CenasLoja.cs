@@ -85,6 +85,9 @@ public static partial class Cenas
         GameObject musica = Obj("musicaLoja");
         musica.AddComponent<AudioSource>();
         musica.AddComponent<audioShop>();
+        // A musica acaba ao voltar ao mapa de qualquer mundo.
+        musica.AddComponent<DestroyNaCenaTal>().scenaNum = 1;
+        musica.AddComponent<DestroyNaCenaTal>().scenaNum = 2;
         Obj("voltar", null, "botaoVoltar").AddComponent<mudaSceneMapa>();
     }
 
@@ -92,7 +95,7 @@ public static partial class Cenas
     {
         Carregador();
         Obj("cameraPai");
-        for (int i = 1; i <= 3; i++)
+        for (int i = 1; i <= 5; i++)
         {
             GameObject bau = Obj("bauItem (" + i + ")", null, "bau");
             Obj("check", bau, "check");
@@ -105,6 +108,8 @@ public static partial class Cenas
             a.bolaDeFogoESlot = i == 1;
             a.thunder = i == 2;
             a.ice = a.potion = i == 3;
+            a.rock = i == 4;
+            a.thunderESlot = i == 5;
             Completa(b);
         }
         Obj("bomba1", null, "bomba").AddComponent<iconeBomba>().nomeBomba = "bomba1";

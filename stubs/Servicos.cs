@@ -1,12 +1,15 @@
 // Stand-ins for the outside services that src/ calls. None is rebuilt: each keeps what it is
 // given and answers as said below, so that the game's own code runs.
 // - Social (UnityEngine) and Play Games (GooglePlayGames): Activate lets the local player sign in;
-//   scores and achievements are kept in memory and only accepted for a signed-in player.
+//   scores and achievements are only accepted for a signed-in player; achievements are kept in
+//   memory, scores also in ranking.txt in persistentDataPath, so the leaderboard lists them in a
+//   later run.
 // - Unity Ads (UnityEngine.Advertisements): an ad is always ready; Show only prints.
 // - The billing plug-in (IAPC.Android.*): it answers unpaid. Nothing is ever bought unless a
 //   test sets IAPCross.Instance.respostaDeTeste itself.
 using System;
 using System.Collections.Generic;
+using System.IO;
 
 namespace UnityEngine.SocialPlatforms
 {
@@ -91,9 +94,17 @@ namespace GooglePlayGames
         public ILocalUser localUser { get { return this; } }
         public void Authenticate(Action<bool> resposta) { authenticated = true; resposta(true); }
 
+        // O placar fica num arquivo em persistentDataPath, como o do servidor entre sessoes.
+        static string Placar() { return Path.Combine(Application.persistentDataPath, "ranking.txt"); }
+
         public void ReportScore(long valor, string placar, Action<bool> resposta)
         {
-            if (authenticated) pontos.Add(valor);
+            if (authenticated)
+            {
+                pontos.Add(valor);
+                Directory.CreateDirectory(Application.persistentDataPath);
+                File.AppendAllText(Placar(), valor + "\n");
+            }
             resposta(authenticated);
         }
 
@@ -105,7 +116,8 @@ namespace GooglePlayGames
 
         public void ShowLeaderboardUI()
         {
-            Debug.Log("ranking: " + (pontos.Count == 0 ? "vazio" : string.Join(", ", pontos)));
+            string[] lista = File.Exists(Placar()) ? File.ReadAllLines(Placar()) : new string[0];
+            Debug.Log("ranking: " + (lista.Length == 0 ? "vazio" : string.Join(", ", lista)));
         }
     }
 }

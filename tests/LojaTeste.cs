@@ -123,6 +123,18 @@ public class LojaTeste : Base
     }
 
     [Fact]
+    public void SairDaLojaAcabaAMusica()
+    {
+        NaLoja();
+        Faz("clica voltar", "espera 0.7");
+        Assert.Equal(0, Quantos("musicaLoja"));
+        main.jogador.mundoAtual = 2;
+        Faz("clica loja", "espera 0.7", "clica voltar", "espera 0.7");
+        Assert.Equal(2, Application.loadedLevel);
+        Assert.Equal(0, Quantos("musicaLoja"));
+    }
+
+    [Fact]
     public void BausDeTesouro()
     {
         NoMapa();
@@ -148,5 +160,21 @@ public class LojaTeste : Base
         Assert.Equal(1, main.jogador.diamantes);
         Assert.Equal(2, main.cartas[0].quantidade);
         Assert.Equal(4, main.baralho.quantidadeSlotsLiberados);
+    }
+
+    [Fact]
+    public void BauQuatroDaAPedraParaABatalha()
+    {
+        NoMapa();
+        main.jogador.fasesCompletas = 5;
+        main.jogador.diamantes = 5;
+        Faz("clica tesouros", "espera 0.7", "clica bauItem (4)", "espera 0.02");
+        Assert.Equal(0, main.jogador.diamantes);
+        Assert.Equal(4, main.baralho.quantidadeSlotsLiberados);
+        Faz("clica voltar", "espera 0.7", "clica fase1", "clica jogar", "espera 0.1");
+        Assert.NotNull(Acha("rockL1"));
+        Faz("clica rockL1", "clica fireballL1", "clica esquivaL1", "clica potionHp", "espera 0.1", "clica comecar", "espera 1");
+        Faz("clica carta1", "espera 1.1", "toca rock1 goblin");
+        Assert.Equal(30, Inimigo("goblin").hp);
     }
 }

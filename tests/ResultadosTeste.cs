@@ -93,6 +93,17 @@ public class ResultadosTeste : Base
     }
 
     [Fact]
+    public void RecordePostadoFicaNoRankingDaProximaExecucao()
+    {
+        NosResultados(50, 0, 0, 0, 0);
+        Faz("espera 1", "toca exp receptorExp", "clica postar");
+        PlayGamesPlatform.Instance = new PlayGamesPlatform();
+        Inicia();
+        Faz("espera 0.1", "clica jogar", "espera 1", "clica ranking");
+        Assert.Contains("ranking: 100", saida);
+    }
+
+    [Fact]
     public void AnuncioDaMoedas()
     {
         JogoNovo();

@@ -29,7 +29,8 @@ public class MurosDeBombas : MonoBehaviour
 
     void OnMouseDown()
     {
-        if(main.jogador.chaves > 0)
+        // A wall already saved as opened spends no other key while its bomb plays.
+        if(main.jogador.chaves > 0 && PlayerPrefs.GetInt(nomeBloco) == 0)
         {
             // The key is spent and the wall saved before the 0.65 s delay, so leaving the scene
             // meanwhile still keeps it open.

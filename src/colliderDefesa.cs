@@ -53,12 +53,12 @@ public class colliderDefesa : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// While the shield is held, this drains 1 mana every 0.5 s. It restarts itself and never
-	/// stops, and it does not check whether mana is above zero.
+	/// While the shield is held, this drains 1 mana every 0.5 s; with no mana left the shield
+	/// drops. It restarts itself and never stops.
 	/// </summary>
 	IEnumerator escudoTempo(){
 		if (mainB.defesaAtivada) {
-			main.jogador.mana--;
+			if (main.jogador.mana > 0) main.jogador.mana--; else mainB.defesaAtivada = false;
 		}
 		yield return new WaitForSeconds (.5f);
 		StartCoroutine ("escudoTempo");

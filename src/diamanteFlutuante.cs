@@ -55,7 +55,7 @@ public class diamanteFlutuante : MonoBehaviour
             Instantiate(explosao, gameObject.transform.position, Quaternion.identity);
             bolha.gameObject.SetActive(false);
         }
-        else
+        else if (clicouBolha == false)
         {
             Instantiate(mainB.mainBscript.lowSpPref);
         }

@@ -73,7 +73,9 @@ public class golpes_troll : MonoBehaviour {
 				yield return new WaitForSeconds(1f);
 				animAtaque();
 				yield return new WaitForSeconds(1.3f);
-				Destroy(clone.gameObject);
+				if(clone != null){
+					Destroy(clone.gameObject);
+				}
 				clone = Instantiate(tiroPref, pos , Quaternion.identity) as GameObject;
 				clone.GetComponent<Rigidbody2D>().velocity = direcao*60;
 				gameObject.GetComponent<inimigo>().ataquesRealizados += 1;

@@ -263,17 +263,18 @@ public class main : MonoBehaviour
 
 
     /// <summary>
-    /// Awake of every new copy runs this whole setup, resetting the static card lists and baralho
-    /// before inicializa's check can stop it.
+    /// Only the first main sets up the static card lists and baralho; a later copy is destroyed by
+    /// inicializa and leaves them as they are.
     /// </summary>
     void Awake()
     {
         contadorAds = UnityEngine.Random.Range(1, 10);
 
-        // diamantesFases is replaced with an empty list on every Awake, even before any load.
-        jogador.diamantesFases = new List<int>();
+        // diamantesFases starts empty with the first main, before any load.
+        if (mainScript == null) jogador.diamantesFases = new List<int>();
 
         inicializa();
+        if (mainScript != this) return;
 
         cartasAtuais = new List<Carta>();
         cartasSelecionadas = new List<Carta>();
@@ -446,7 +447,7 @@ public class main : MonoBehaviour
         {
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Binder = new SaveBinder();
-            FileStream saveFile = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
+            using FileStream saveFile = File.Open(Application.persistentDataPath + "/playerInfo.dat", FileMode.Open);
 
             BaralhoCartas save = (BaralhoCartas)formatter.Deserialize(saveFile);
             baralho.quantidadeSlotsLiberados = save.quantidadeSlotsLiberados;
@@ -463,7 +464,7 @@ public class main : MonoBehaviour
         {
             BinaryFormatter formatter1 = new BinaryFormatter();
             formatter1.Binder = new SaveBinder();
-            FileStream saveFile1 = File.Open(Application.persistentDataPath + "/player.dat", FileMode.Open);
+            using FileStream saveFile1 = File.Open(Application.persistentDataPath + "/player.dat", FileMode.Open);
 
             PlayerData save1 = (PlayerData)formatter1.Deserialize(saveFile1);
             jogador.chaves = save1.chaves;
@@ -525,6 +526,7 @@ public class main : MonoBehaviour
 
 
             case "fireballL2":
+            case "fireballL3":
                 return ataque1;
 
 
@@ -540,6 +542,7 @@ public class main : MonoBehaviour
 
 
             case "esquivaL2":
+            case "esquivaL3":
                 return esquiva1;
 
 

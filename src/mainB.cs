@@ -183,9 +183,8 @@ public class mainB : MonoBehaviour{
 
 	//adiciona uma carta na mão (slots vazios)
 	public bool addCarta(){
-		// proxCarta wraps at the number of unlocked slots, not at the size of cartasSelecionadas.
-		// With 3 slots unlocked only the first 3 selected cards are ever drawn.
-		if(proxCarta>=main.baralho.quantidadeSlotsLiberados){
+		// proxCarta wraps at the size of cartasSelecionadas, so every selected card is drawn in turn.
+		if(proxCarta>=main.cartasSelecionadas.Count){
 			proxCarta=0;
 		}
 		if(carta1==null){
@@ -242,9 +241,9 @@ public class mainB : MonoBehaviour{
 		if (cartaProx != null) {
 			Destroy(cartaProx.gameObject);
 		}
-		// Same wrap as proxCarta: the preview index cycles over the unlocked slot count, e.g. with
-		// 4 slots it goes 1, 2, 3, 0, 1.
-		if(aux >= main.baralho.quantidadeSlotsLiberados){
+		// Same wrap as proxCarta: the preview index cycles over the selected cards, e.g. with 4
+		// cards it goes 1, 2, 3, 0, 1.
+		if(aux >= main.cartasSelecionadas.Count){
 			aux=0;
 		}
 		// The previous preview is destroyed first so only one preview card exists at a time.
@@ -455,8 +454,8 @@ public class mainB : MonoBehaviour{
 			Destroy(carta1.gameObject);
 			carta1 = Instantiate(cartaPref,slot1.gameObject.transform.position, Quaternion.identity) as GameObject;
 			carta1.GetComponent<cartaUsavel>().atual = main.clone(auxCarta.fusao);
-			// The sprite comes from auxCarta, the card before fusion, not from its fusao result.
-			carta1.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta);
+			// The sprite comes from the fusao result, the new card.
+			carta1.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta.fusao);
 
 		}
 		else if(numCarta == 2){
@@ -469,7 +468,7 @@ public class mainB : MonoBehaviour{
 			Destroy(carta2.gameObject);
 			carta2 = Instantiate(cartaPref,slot2.gameObject.transform.position, Quaternion.identity) as GameObject;
 			carta2.GetComponent<cartaUsavel>().atual = main.clone(auxCarta.fusao);
-			carta2.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta);
+			carta2.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta.fusao);
 		}
 		else if(numCarta == 3){
 			if(carta3==null){
@@ -481,7 +480,7 @@ public class mainB : MonoBehaviour{
 			Destroy(carta3.gameObject);
 			carta3 = Instantiate(cartaPref,slot3.gameObject.transform.position, Quaternion.identity) as GameObject;
 			carta3.GetComponent<cartaUsavel>().atual = main.clone(auxCarta.fusao);
-			carta3.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta);
+			carta3.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta.fusao);
 		}
 		else if(numCarta == 4){
 			if(carta4==null){
@@ -493,7 +492,7 @@ public class mainB : MonoBehaviour{
 			Destroy(carta4.gameObject);
 			carta4 = Instantiate(cartaPref,slot4.gameObject.transform.position, Quaternion.identity) as GameObject;
 			carta4.GetComponent<cartaUsavel>().atual = main.clone(auxCarta.fusao);
-			carta4.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta);
+			carta4.GetComponent<SpriteRenderer>().sprite = main.mainScript.retornaSprite(auxCarta.fusao);
 		}
 	}
 	void conquistaPrimeiraFase(){

@@ -49,7 +49,8 @@ public class newGame : MonoBehaviour {
 		main.jogador.hpAdicional = 0;
 		main.jogador.manaAdicional= 0;
 		main.jogador.fasesCompletas = 0;
-		// Appends 1000 zero entries to the per-stage diamond list.
+		// The per-stage diamond list is emptied, then filled with 1000 zero entries.
+		main.jogador.diamantesFases.Clear();
 		flag = 1000;
 		while(flag > 0){
 			main.jogador.diamantesFases.Add(0);

@@ -21,6 +21,7 @@ public class shopManager : MonoBehaviour {
 		num = 0;
 
 		botaoEsquerda.gameObject.SetActive (false);
+		botaoDireita.gameObject.SetActive (itens.Length > 1);
 
 		// itens must not be empty, since item 0 is shown at once.
 		clone = (GameObject)Instantiate (itens [num]);
@@ -48,7 +49,7 @@ public class shopManager : MonoBehaviour {
 
 		botaoEsquerda.gameObject.SetActive (true);
 
-		// With one item the right button stays visible until the first press.
+		// The last item hides the right button; with one item it is hidden from the start.
 		if (num + 1 == itens.Length) {
 			botaoDireita.gameObject.SetActive (false);
 		}

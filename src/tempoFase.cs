@@ -14,15 +14,14 @@ public class tempoFase : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		// The coroutine starts before tempo is replaced for a challenge stage; this still works
-		// because its first check comes after the assignment in the same Start.
-		StartCoroutine ("cronometro");
-
 		if (main.mainScript.faseDesafio == true) {
 
 			tempo = main.mainScript.tempoFaseDesafio;
 
 		}
+
+		// The coroutine checks tempo at once, so it starts after a challenge stage replaced it.
+		StartCoroutine ("cronometro");
 
 	}
 	

@@ -32,6 +32,15 @@ public class BatalhaTeste : Base
         Faz("espera 1");
         Assert.Equal(5, main.cartasSelecionadas.Count);
         Assert.Equal("esquivaL1", mainB.carta5.GetComponent<cartaUsavel>().atual.nome);
+
+        // Duas cartas com tres slots: a mao volta a primeira.
+        main.cartasSelecionadas.Clear();
+        main.cartasSelecionadas.Add(main.cartas[0]);
+        main.cartasSelecionadas.Add(main.cartas[3]);
+        main.baralho.quantidadeSlotsLiberados = 3;
+        main.mainScript.mudaScene(4);
+        Faz("espera 1");
+        Assert.Equal("fireballL1", mainB.carta3.GetComponent<cartaUsavel>().atual.nome);
     }
 
     [Fact]

@@ -43,6 +43,9 @@ public class ExtrasTeste : Base
         Assert.NotNull(Acha("escudoDefesa"));
         Faz("solta defesa", "espera 0.1");
         Assert.Null(Acha("escudoDefesa"));
+        main.jogador.mana = 1;
+        Faz("segura defesa", "espera 1");
+        Assert.Null(Acha("escudoDefesa"));
     }
 
     [Fact]

@@ -103,15 +103,16 @@ public class MapaTeste : Base
         NoMapa();
         Faz("clica muro", "espera 1");
         Assert.NotNull(Acha("muro"));
-        main.jogador.chaves = 1;
-        Faz("clica muro");
-        Assert.Equal(0, main.jogador.chaves);
+        main.jogador.chaves = 2;
+        Faz("clica muro", "espera 0.1", "clica muro");
+        Assert.Equal(1, main.jogador.chaves);
+        Assert.Equal(1, Quantos("bomba(Clone)"));
         Assert.Equal(1, PlayerPrefs.GetInt("muro1"));
         Faz("espera 1");
         Assert.Null(Acha("muro"));
         main.jogador.chaves = 5;
         main.mainScript.load();
-        Assert.Equal(0, main.jogador.chaves);
+        Assert.Equal(1, main.jogador.chaves);
         Recarrega();
         Assert.Null(Acha("muro"));
     }

@@ -35,12 +35,15 @@ public class MenuTeste : Base
     {
         JogoNovo();
         main.jogador.moedas = 40;
+        main.jogador.diamantesFases[1] = 1;
         Motor.CarregaCena(19);
         Faz("espera 0.1", "clica novoJogo", "espera 1");
         Assert.Equal(19, Application.loadedLevel);
         Assert.Equal(40, main.jogador.moedas);
         Faz("clica confirmar", "espera 1");
         Assert.Equal(18, Application.loadedLevel);
+        Assert.Equal(1000, main.jogador.diamantesFases.Count);
+        Assert.Equal(0, main.jogador.diamantesFases[1]);
     }
 
     [Fact]

@@ -22,6 +22,7 @@ public class ResultadosTeste : Base
         main.jogador.highScore = 0;
         NosResultados(50, 100, 1, 2, 3);
         Assert.Equal(300, main.jogador.highScore);
+        Assert.Equal(300, Acha("recorde").GetComponent<numeroAutomatico>().numero);
         Assert.NotNull(Acha("postar"));
         main.jogador.highScore = 0;
         main.mainScript.load();

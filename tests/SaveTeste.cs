@@ -25,6 +25,15 @@ public class SaveTeste : Base
         Assert.Equal(4, main.baralho.quantidadeSlotsLiberados);
         Assert.Equal(2, main.cartas[7].quantidade);
         Assert.Same(main.cartas, main.baralho.cartasEscolhidas);
+
+        // Outra main numa cena depois do load nao apaga o que foi carregado.
+        main primeira = main.mainScript;
+        Object.Instantiate(primeira.gameObject);
+        Faz("espera 0.02");
+        Assert.Same(primeira, main.mainScript);
+        Assert.Equal(new List<int> { 1 }, main.jogador.diamantesFases);
+        Assert.Equal(2, main.cartas[7].quantidade);
+        Assert.Equal(4, main.baralho.quantidadeSlotsLiberados);
     }
 
     [Fact]

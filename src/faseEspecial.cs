@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 public class faseEspecial : MonoBehaviour {
     public string card1;
@@ -7,7 +6,6 @@ public class faseEspecial : MonoBehaviour {
     public string card3;
     public string card4;
     public string card5;
-    private static Dictionary<string,int> ku;
 
 	// Use this for initialization
 	void Awake () {

@@ -609,7 +609,4 @@ public class main : MonoBehaviour
     {
         StartCoroutine("mudaSceneRoutine", num);
     }
-
-    static System.Action<bool> kj;
-    static Dictionary<string, int> kk;
 }

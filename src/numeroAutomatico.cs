@@ -37,11 +37,11 @@ public class numeroAutomatico : MonoBehaviour {
 		}
 		// Digits by place, e.g. 4072: units 2, tens 7, hundreds 0, thousands 4, ten-thousands 0
 		// (hidden). Values of 100000 or more index past vetor.
-		objetos[4].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero)%(10))];
-		objetos[3].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%100)/10)];
-		objetos[2].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%1000)/100)];
-		objetos[1].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%10000)/1000)];
-		objetos[0].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)(numero/10000)];
+		objetos[4].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[numero%10];
+		objetos[3].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%100)/10];
+		objetos[2].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%1000)/100];
+		objetos[1].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%10000)/1000];
+		objetos[0].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[numero/10000];
 
 
 
@@ -72,11 +72,11 @@ public class numeroAutomatico : MonoBehaviour {
 			}else{
 				objetos[3].gameObject.GetComponent<SpriteRenderer>().enabled = true;
 			}
-			objetos[4].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero)%(10))];
-			objetos[3].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%100)/10)];
-			objetos[2].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%1000)/100)];
-			objetos[1].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)((numero%10000)/1000)];
-			objetos[0].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(int)(numero/10000)];
+			objetos[4].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[numero%10];
+			objetos[3].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%100)/10];
+			objetos[2].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%1000)/100];
+			objetos[1].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[(numero%10000)/1000];
+			objetos[0].gameObject.GetComponent<SpriteRenderer>().sprite = vetor[numero/10000];
 			
 		}
 	}

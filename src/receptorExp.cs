@@ -50,7 +50,7 @@ public class receptorExp : MonoBehaviour {
 
 		// Each orb adds 10 exp, so 10 / exp is the fill per orb; with exp 200 that is 0.05, and 20
 		// orbs fill the bar. An exp of zero divides by zero here.
-		partes = 10f / (float)main.jogador.exp;
+		partes = 10f / main.jogador.exp;
 
 		brilho.gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 	}

@@ -22,7 +22,7 @@ public class skill_CompraCarta : MonoBehaviour {
 		// The mana field is the cost; with too little mana the click does nothing.
 		if(main.jogador.mana >= mana){
 
-			main.jogador.mana -= (int)mana;
+			main.jogador.mana -= mana;
 
 			// SendMessage calls compraCarta by name on the mainB script, so that method name must
 			// not change.

@@ -23,8 +23,8 @@ public class submitScore : MonoBehaviour {
 
 	void OnMouseDown(){
 
-		// The score is the exp from receptorExp, cast to the long that ReportScore takes.
-		Social.ReportScore ((long)receptorExp.gameObject.GetComponent<receptorExp> ().quantidadeExp, "LEADERBOARD_ID_PLACEHOLDER", (bool success) => {
+		// The score is the exp from receptorExp.
+		Social.ReportScore (receptorExp.gameObject.GetComponent<receptorExp> ().quantidadeExp, "LEADERBOARD_ID_PLACEHOLDER", (bool success) => {
 			// handle success or failure
 
 			if (success) {

@@ -8,7 +8,7 @@ public class display_HP_Inimigo : MonoBehaviour {
 
 	void Awake (){
 		// The parent transform is stored and must carry an inimigo component. pos is recorded but
-		// not used in the code shown.
+		// never read.
 		pai = this.gameObject.transform.parent;
 		pos = this.gameObject.transform.position;
 	}

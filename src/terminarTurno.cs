@@ -75,14 +75,14 @@ public class terminarTurno : MonoBehaviour {
 	public void comecoTurnoInimigo()
 	{
 		// Destroyed enemies leave null entries in the array, which are skipped.
-		foreach(GameObject b in mainB.mainBscript.inimigos)
+		foreach(GameObject inim in mainB.mainBscript.inimigos)
 		{
-			if(b!=null)
+			if(inim!=null)
 			{
-				b.GetComponent<inimigo>().jaAtacou = false;
-				b.GetComponent<inimigo> ().SendMessage ("chamaReiniciaEspadas", b.GetComponent<inimigo> ().quantidadeAtaques);
-				b.GetComponent<inimigo> ().ataquesRealizados = 0;
-				b.GetComponent<inimigo>().inimigoAtaca();
+				inim.GetComponent<inimigo>().jaAtacou = false;
+				inim.GetComponent<inimigo> ().SendMessage ("chamaReiniciaEspadas", inim.GetComponent<inimigo> ().quantidadeAtaques);
+				inim.GetComponent<inimigo> ().ataquesRealizados = 0;
+				inim.GetComponent<inimigo>().inimigoAtaca();
 			}
 		}
 	}

@@ -170,7 +170,7 @@ public static partial class Cenas
         b.tempo.AddComponent<tempoFase>().tempo = 300;
         GameObject raio = Obj("botaoRaio", null, "botaoRaio");
         raio.AddComponent<botaoRaio>().escudoImagem = Obj("iconeRaio", raio, "raio");
-        raio.AddComponent<skill_CompraCarta>().mana = 25;
+        raio.AddComponent<skill_CompraCarta>().mana = botaoRaio.custoRaio;
         b.botaoRaio = raio;
         b.manaPref = manaPref;
         GameObject gelo = Prefab("congelaInimigo", "gelo");
